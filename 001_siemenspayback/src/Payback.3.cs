@@ -393,8 +393,9 @@ namespace siemens.payback {
                     // is already left out of valueNormal, so nothing is taken off for it here.
                     decimal newNormal = valueNormal - (isFirstTrackBar? new decimal(0) : values[index]);            
                     // Hours left for the free rows after locked rows and the new value are taken
-                    // out. Example: 24 − 6 locked − 4 moved = 14 hours for the rest.
-                    decimal newPlace = new decimal(24) - valueLocked - (isFirstTrackBar? new decimal(0) : valueBottom);
+                    // out. Example: 24 − 6 locked − 4 moved = 14 hours for the rest. Row 0 is counted
+                    // in valueLocked with its old hours, which its new value replaces.
+                    decimal newPlace = new decimal(24) - valueLocked - (isFirstTrackBar? valueBottom - values[0] : valueBottom);
                     // If nothing can be scaled, or no hours are left, the move is rejected and the
                     // slider is set back.
                     if (newNormal <= new decimal(0) || newPlace <= new decimal(0)) {
@@ -715,6 +716,142 @@ namespace siemens.payback {
             }
         }
         
+        private void menuOpen_Click(object sender, System.EventArgs e) {
+            try {
+                string easySaveFiles = PaybackEnv.ApplEnv.GetTranslation("file.EasySaveFiles");
+                openFileDialog.Filter = string.Format("{0} (*.easysave)|*.easysave", easySaveFiles);
+                openFileDialog.RestoreDirectory = true;
+                if (openFileDialog.ShowDialog() == DialogResult.OK) {
+                    OpenStream(openFileDialog.OpenFile());
+                    currentFileName = openFileDialog.FileName;
+                    menuSave.Enabled = true;
+                }
+            } catch (Exception exc) {
+                ErrorHandling.HandleException(exc, "Cannot open file");
+                ErrorHandling.DefaultErrorMessage(this);
+            }
+        }
+
+        private void menuSave_Click(object sender, System.EventArgs e) {
+            if (currentFileName == null) {
+                menuSaveAs_Click(sender, e);
+                return;
+            }
+            try {
+                using (StreamWriter streamWriter = new StreamWriter(currentFileName, false, Encoding.Unicode)) {
+                    streamWriter.Write(BackupToString());
+                }
+            } catch (Exception exc) {
+                ErrorHandling.HandleException(exc, "Cannot save to file");
+                ErrorHandling.DefaultErrorMessage(this);
+            }
+        }
+
+        private void menuExit_Click(object sender, System.EventArgs e) {
+            Close();
+        }
+
+        private void menuPrintReport_Click(object sender, System.EventArgs e) {
+            try {
+                if (printDialog.ShowDialog(this) == DialogResult.OK) {
+                    printDocument.Print();
+                }
+            } catch (Exception exc) {
+                ErrorHandling.HandleException(exc, "Cannot print the report");
+                ErrorHandling.DefaultErrorMessage(this);
+            }
+        }
+
+        private void printDocument_PrintReport(object sender, System.Drawing.Printing.PrintPageEventArgs e) {
+            // The page is drawn at twice its resolution into a picture first, because Mono places
+            // text on a printer's page at another scale than lines.
+            using (Report report = new Report(this))
+            using (Bitmap page = new Bitmap(2 * e.PageBounds.Width, 2 * e.PageBounds.Height))
+            using (Graphics pageGraphics = Graphics.FromImage(page)) {
+                pageGraphics.Clear(Color.White);
+                pageGraphics.ScaleTransform(2, 2);
+                report.DrawPage(pageGraphics, e.MarginBounds);
+                e.Graphics.DrawImage(page, e.PageBounds);
+            }
+            e.HasMorePages = false;
+        }
+
+        private void menuHelp1_Click(object sender, System.EventArgs e) {
+            try {
+                Help.ShowHelp(this, PaybackEnv.HelpFile);
+            } catch (Exception exc) {
+                ErrorHandling.HandleException(exc, "Cannot show the help file");
+                ErrorHandling.DefaultErrorMessage(this);
+            }
+        }
+
+        private void menuAbout_Click(object sender, System.EventArgs e) {
+            About about = new About();
+            about.ShowDialog(this);
+            about.Dispose();
+        }
+
+        private void menuItemShowAtStartUp_Click(object sender, System.EventArgs e) {
+            RegistryData.ShowSplashScreen = !RegistryData.ShowSplashScreen;
+            menuItemShowAtStartUp.Checked = RegistryData.ShowSplashScreen;
+        }
+
+        /// <summary>
+        /// Reads what BackupToString writes: key=value lines, the keys being the names of
+        /// ParameterInput. Every control is set back, locked rows included, then the results follow.
+        /// </summary>
+        private void OpenStream(Stream stream) {
+            string[] values = new string[Enum.GetValues(typeof(ParameterInput)).Length];
+            using (StreamReader reader = new StreamReader(stream, Encoding.Unicode)) {
+                string line;
+                while ((line = reader.ReadLine()) != null) {
+                    int pos = line.IndexOf('=');
+                    if (pos > 0) {
+                        values[(int)Enum.Parse(typeof(ParameterInput), line.Substring(0, pos))] = line.Substring(pos + 1);
+                    }
+                }
+            }
+            if (bool.Parse(values[(int)ParameterInput.TypeFanOrPump])) {
+                typeRadioButtonFan.Checked = true;
+            } else {
+                typeRadioButtonPump.Checked = true;
+            }
+            fansRadioButton[int.Parse(values[(int)ParameterInput.FanOrPumpPosition])].Checked = true;
+            driveRadioButton[int.Parse(values[(int)ParameterInput.Drive])].Checked = true;
+            usageNumericUpDownDaysPerYear.Value = Util.DecimalParse(values[(int)ParameterInput.DaysPerYear]);
+            usageComboBoxPowerKind.SelectedIndex = int.Parse(values[(int)ParameterInput.PowerKindIndex]);
+            usageNumericUpDownMotorPower.Value = Util.DecimalParse(values[(int)ParameterInput.MotorPower]);
+            usageCheckBoxUseStandardVaues.Checked = bool.Parse(values[(int)ParameterInput.UseStandardValues]);
+            ticTextBoxInitialPurchase.Text = values[(int)ParameterInput.TicInitialPurchase];
+            ticTextBoxInstallation.Text = values[(int)ParameterInput.TicInstallation];
+            ticTextBoxDownTime.Text = values[(int)ParameterInput.TicDownTime];
+            ticTextBoxLabourCost.Text = values[(int)ParameterInput.TicLabourCost];
+            usageNumericUpDownUtilityRate.Value = Util.DecimalParse(values[(int)ParameterInput.UtilityRate]);
+            estimateNumericUpDownReducedMaintenance.Value = Util.DecimalParse(values[(int)ParameterInput.EstimateReducedMaintenance]);
+            estimateNumericUpDownReducedMotorStress.Value = Util.DecimalParse(values[(int)ParameterInput.EstimateReducedMotorStress]);
+
+            string[] hours = values[(int)ParameterInput.HoursPerDay].Split(separatorChar);
+            string[] locked = values[(int)ParameterInput.HoursPerDayLocked].Split(separatorChar);
+            decimal newMax = flowInitialScaleConst;
+            foreach (string hour in hours) {
+                newMax = Math.Max(newMax, Util.DecimalParse(hour));
+            }
+            foreach (TrackBar t in flowTrackBar) {
+                t.ValueChanged -= new EventHandler(flowTrackBar_ValueChanged);
+            }
+            FlowScaleMax = newMax;
+            for (int i = 0; i < flowTrackBar.Length; i++) {
+                flowSimpleTrackValueChange(i, newMax, Util.DecimalParse(hours[i]));
+                if (flowPictureBox[i] != null) {
+                    flowPictureBox[i].BackColor = ("1" == locked[i - 1]) ? Color.Red : Color.Green;
+                }
+            }
+            foreach (TrackBar t in flowTrackBar) {
+                t.ValueChanged += new EventHandler(flowTrackBar_ValueChanged);
+            }
+            UpdateResults();
+        }
+
         /// <summary>
         /// Lists are separated by ';'. HoursPerDayLocked writes 1 for a red (locked) row. Null
         /// picture boxes are left out, so that list can be shorter than HoursPerDay.

@@ -239,7 +239,7 @@ namespace siemens.payback
 		private System.Windows.Forms.MenuItem menuItemShowAtStartUp;
 
 		private static bool debugEnabled = false;
-		private static readonly decimal[] improvedPowerFactorConstant = {1, 1.5M, 2M};
+		private static readonly decimal[] improvedPowerFactorConstant = {1, 1.5M, 2M, 0};
 		private String[] menuItemCurrencyCodes;
 		/// <value>the user currency cost of energy indexed by user currency code</value>
 		private Hashtable allEnergyUnitCost;

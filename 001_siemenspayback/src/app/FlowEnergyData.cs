@@ -151,6 +151,17 @@ namespace siemens.payback.app
 		}
 		
 
+		/// <summary> point i lies at x = 5*(i+1) % flow and y = the value </summary>
+		private static Point[] DecimalArrayToPointArray(decimal[] values)
+		{
+			Point[] points = new Point[values.Length];
+			for (int i=0; i < values.Length; i++)
+			{
+				points[i] = new Point(5*(i+1), (int) values[i]);
+			}
+			return points;
+		}
+
 		/// <summary> the standard/static number of values of the chart data arrays </summary>
 		private static decimal[] _dataVariableSpeed = new decimal [20] {VariableSpeedFunction(5), VariableSpeedFunction(10), VariableSpeedFunction(15),  VariableSpeedFunction(20),  VariableSpeedFunction(25),  VariableSpeedFunction(30), VariableSpeedFunction(35), VariableSpeedFunction(40), VariableSpeedFunction(45), VariableSpeedFunction(50), VariableSpeedFunction(55), VariableSpeedFunction(60), VariableSpeedFunction(65), VariableSpeedFunction(70), VariableSpeedFunction(75), VariableSpeedFunction(80), VariableSpeedFunction(85), VariableSpeedFunction(90), VariableSpeedFunction(95), VariableSpeedFunction(100)};
 

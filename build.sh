@@ -9,4 +9,5 @@ dotnet build 001_siemenspayback/tests
 # Mono keeps the registry under $HOME: the tests get an empty one of their own.
 (cd 001_siemenspayback/tests/bin/Debug/net48 &&
 	HOME=$(mktemp -d) display timeout 900 mono xunit.console.exe Payback.Tests.dll -parallel none)
+dotnet build 002_part/example
 dotnet test 002_part/tests

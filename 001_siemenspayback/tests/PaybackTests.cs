@@ -33,13 +33,7 @@ namespace siemens.payback.tests
 
 		internal static T Get<T>(object owner, string name)
 		{
-			for (Type type = owner.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
-				if (field != null)
-					return (T)field.GetValue(owner);
-			}
-			throw new MissingFieldException(name);
+			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(owner);
 		}
 
 		private T Control<T>(string name) { return Get<T>(payback, name); }
@@ -255,7 +249,7 @@ namespace siemens.payback.tests
 		}
 
 		[Fact]
-		public void ResultsTableAndReportShowTheResults()
+		public void ResultsTableShowsAndExportsTheResults()
 		{
 			Control<TextBox>("ticTextBoxInitialPurchase").Text = "3000";
 			using (ResultsTable table = new ResultsTable(payback))

@@ -284,7 +284,7 @@ namespace siemens.payback {
         private void FillTotal() { 
             try {
                 // If any part does not parse, or the sum overflows long, the total is set to 0.
-                ticTextBoxTotalInvestmentCost.Text = (
+                ticTextBoxTotalInvestmentCost.Text = checked(
                   long.Parse(ticTextBoxInitialPurchase.Text) +
                   long.Parse(ticTextBoxInstallation.Text) +
                   long.Parse(ticTextBoxDownTime.Text) +
@@ -316,8 +316,8 @@ namespace siemens.payback {
                 long.Parse(strText);
                 return true;
             } catch(OverflowException) {
-                // A value too large for long is capped at half of long.MaxValue so that adding the
-                // four fields stays in range.
+                // A value too large for long is capped at half of long.MaxValue; a sum of the
+                // four fields that still overflows sets the total to 0 (FillTotal).
                 textBox.Text = (long.MaxValue / 2).ToString();
                 return false;
             }
@@ -839,15 +839,18 @@ namespace siemens.payback {
             foreach (TrackBar t in flowTrackBar) {
                 t.ValueChanged -= new EventHandler(flowTrackBar_ValueChanged);
             }
-            FlowScaleMax = newMax;
-            for (int i = 0; i < flowTrackBar.Length; i++) {
-                flowSimpleTrackValueChange(i, newMax, Util.DecimalParse(hours[i]));
-                if (flowPictureBox[i] != null) {
-                    flowPictureBox[i].BackColor = ("1" == locked[i - 1]) ? Color.Red : Color.Green;
+            try {
+                FlowScaleMax = newMax;
+                for (int i = 0; i < flowTrackBar.Length; i++) {
+                    flowSimpleTrackValueChange(i, newMax, Util.DecimalParse(hours[i]));
+                    if (flowPictureBox[i] != null) {
+                        flowPictureBox[i].BackColor = ("1" == locked[i - 1]) ? Color.Red : Color.Green;
+                    }
                 }
-            }
-            foreach (TrackBar t in flowTrackBar) {
-                t.ValueChanged += new EventHandler(flowTrackBar_ValueChanged);
+            } finally {
+                foreach (TrackBar t in flowTrackBar) {
+                    t.ValueChanged += new EventHandler(flowTrackBar_ValueChanged);
+                }
             }
             UpdateResults();
         }

@@ -78,8 +78,8 @@ namespace siemens.payback
 			// normal font for result table
 			System.Drawing.Font oldFont = resultsRichTextBox.SelectionFont;
 
-			// FontStyle: bold for results table headers
-			using(Font newFont = new Font(resultsRichTextBox.SelectionFont.FontFamily, resultsRichTextBox.SelectionFont.Size, FontStyle.Bold))
+			// FontStyle: bold for results table headers, kept for the dialog's life as the rich text box draws with it
+			Font newFont = new Font(resultsRichTextBox.SelectionFont.FontFamily, resultsRichTextBox.SelectionFont.Size, FontStyle.Bold);
 			{
 
 				string strOperatingConditions = app.PaybackEnv.ApplEnv.GetTranslation("results.OperatingConditions");

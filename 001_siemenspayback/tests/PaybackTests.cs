@@ -13,7 +13,7 @@ namespace siemens.payback.tests
 {
 	/// <summary>
 	/// Drives the main window as a user would: values go into its controls, menu items are
-	/// clicked, and the results are read from its labels. No test opens a modal dialog.
+	/// clicked, and the results are read from its labels. A modal dialog a test opens closes once shown.
 	/// </summary>
 	public class PaybackTests : IDisposable
 	{
@@ -151,6 +151,9 @@ namespace siemens.payback.tests
 			purchase.Text = "99999999999999999999";
 			Assert.Equal((long.MaxValue / 2).ToString(), purchase.Text);
 			Assert.Equal("0%", Text("investLabelReturnOnInvestmentResult"));
+			Control<TextBox>("ticTextBoxInstallation").Text = purchase.Text;
+			Control<TextBox>("ticTextBoxDownTime").Text = purchase.Text;
+			Assert.Equal("0", Control<TextBox>("ticTextBoxTotalInvestmentCost").Text);
 		}
 
 		[Fact]
@@ -245,6 +248,12 @@ namespace siemens.payback.tests
 				Assert.Equal(results, new[] { Get<Label>(opened, "costLabelVariableInletVaneResult").Text, Get<Label>(opened, "investLabelPaybackPeriodResult").Text, Get<Label>(opened, "flowLabel_5").Text });
 				Assert.Equal(file, Get<string>(opened, "currentFileName"));
 			}
+
+			// A file with too few hours fails to open; the sliders still rebalance the day.
+			string broken = System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(file), "HoursPerDay=[^\n]*", "HoursPerDay=1;2");
+			Assert.Throws<TargetInvocationException>(() => Call("OpenStream", new MemoryStream(System.Text.Encoding.Unicode.GetBytes(broken))));
+			Control<TrackBar>("flowTrackBar_0").Value = 50;
+			Assert.InRange(HoursSum(), 23m, 24m);
 			File.Delete(file);
 		}
 
@@ -254,6 +263,8 @@ namespace siemens.payback.tests
 			Control<TextBox>("ticTextBoxInitialPurchase").Text = "3000";
 			using (ResultsTable table = new ResultsTable(payback))
 			{
+				table.Shown += delegate { table.Close(); };
+				table.ShowDialog(payback);
 				string csv = Get<string>(table, "flatText");
 				Assert.Contains("Operating days per year;365", csv);
 				Assert.Contains("Total investment cost;3000 CHF", csv);

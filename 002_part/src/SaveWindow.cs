@@ -153,11 +153,8 @@ public class SaveWindow : MonoBehaviour
                     cur = index;
             });
         }
-        // Six players at most; the create button hides at that limit.
-        if (Count>=6)
-        {
-            creatBtn.gameObject.SetActive(false);
-        }
+        // Six players at most; the create button shows only below that limit.
+        creatBtn.gameObject.SetActive(Count<6);
     }
 
     private void OnDisable()

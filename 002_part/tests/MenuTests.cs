@@ -291,10 +291,14 @@ public class MenuTests : Scene
     }
 
     [Fact]
-    public void G5_SixPlayersHideTheCreateButton()
+    public void G5_SixPlayersHideTheCreateButtonUntilOneIsDeleted()
     {
         OpenSlots(0, "1", "2", "3", "4", "5", "6");
         Assert.False(saves.creatBtn.gameObject.activeSelf);
         Assert.Equal(new[] { "1", "2", "3", "4", "5", "6" }, Slots());
+        Click(saves.delete);
+        Click(saves.no);
+        Click(select.saveButton);
+        Assert.True(saves.creatBtn.gameObject.activeSelf);
     }
 }

@@ -250,7 +250,7 @@ namespace siemens.payback.tests
 			}
 
 			// A file with too few hours fails to open; the sliders still rebalance the day.
-			string broken = System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(file), "HoursPerDay=[^\n]*", "HoursPerDay=1;2");
+			string broken = File.ReadAllText(file) + "\nHoursPerDay=1;2";
 			Assert.Throws<TargetInvocationException>(() => Call("OpenStream", new MemoryStream(System.Text.Encoding.Unicode.GetBytes(broken))));
 			Control<TrackBar>("flowTrackBar_0").Value = 50;
 			Assert.InRange(HoursSum(), 23m, 24m);

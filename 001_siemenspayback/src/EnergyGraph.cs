@@ -56,18 +56,17 @@ namespace siemens.payback
 		{
 			Graphics g = args.Graphics;
 			// Don't draw 
-			if (this.Size.Height<70 && this.Size.Width<90)
+			if (this.Size.Height<70 || this.Size.Width<90)
 				return;
 
 			const int xOffSet = 35;
 			const int yOffSet = 25;
-			// The offsets include the control's own Location, so the plot sits inside the control
-			// only when Location is zero.
-			_xOffset = this.Location.X + xOffSet;
+			// The offsets are taken from the control's own top left corner.
+			_xOffset = xOffSet;
 			// Leaves 35 px on the left for the percent labels and 15 px on the right; a 200 px
 			// wide control gets a 150 px plot.
 			_xSize = this.Size.Width-xOffSet-15;
-			_yOffset = this.Location.Y + yOffSet;
+			_yOffset = yOffSet;
 			// Keeps 25 px above for the title and 25 px below for the flow labels.
 			_ySize = this.Size.Height - 2*yOffSet;
 

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Text;
 using System.Windows.Forms;
 using siemens.payback.app;
@@ -79,10 +80,12 @@ namespace siemens.payback
 				g.DrawString(LeftColumnString(), textFont, Brushes.Black, left);
 				g.DrawString(RightColumnString(), textFont, Brushes.Black, right);
 			}
-			// The graph draws at its own Location, so it is placed on the page before it paints.
-			reportEnergyGraph.Location = new Point(bounds.Left + columnWidth, bounds.Top + 300);
+			// The graph draws from its own top left corner, so the page is moved there while it paints.
+			GraphicsState pageState = g.Save();
+			g.TranslateTransform(bounds.Left + columnWidth, bounds.Top + 300);
 			reportEnergyGraph.Size = new Size(columnWidth, 260);
 			reportEnergyGraph.EnergyGraph_Paint(reportEnergyGraph, new PaintEventArgs(g, bounds));
+			g.Restore(pageState);
 		}
 
 		private void reportPanel_Paint(object sender, PaintEventArgs e)

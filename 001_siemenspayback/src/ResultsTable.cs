@@ -87,8 +87,7 @@ namespace siemens.payback
 				resultsRichTextBox.SelectionFont = newFont;
 				resultsRichTextBox.AppendText(strOperatingConditions);
 				resultsRichTextBox.AppendText(strLineBreak);
-				// The total lines below lack a trailing break in the CSV text, so line breaks are
-				// appended here and after the section bodies instead.
+				// Each section ends with an empty line, as in the window.
 				sb.Append(payback.GetOperatingConditionsString(fileSeparatorString, strLineBreak, ""))
 					.Append(strLineBreak);
 				resultsRichTextBox.SelectionFont = oldFont;
@@ -97,6 +96,7 @@ namespace siemens.payback
 
 
 				strOperatingConditions = app.PaybackEnv.ApplEnv.GetTranslation("results.DailyOperatingProfile");
+				sb.Append(strOperatingConditions).Append(strLineBreak);
 				resultsRichTextBox.SelectionFont = newFont;
 				resultsRichTextBox.AppendText(strOperatingConditions);
 				resultsRichTextBox.AppendText(strLineBreak);
@@ -115,12 +115,11 @@ namespace siemens.payback
 				resultsRichTextBox.SelectionFont = newFont;
 				resultsRichTextBox.AppendText(strOperatingConditions);
 				resultsRichTextBox.AppendText(strLineBreak);
-				sb.Append(payback.GetYearlyEnergyCostsData(fileSeparatorString, strLineBreak)).Append(strLineBreak);
+				sb.Append(payback.GetYearlyEnergyCostsData(fileSeparatorString, strLineBreak));
 				resultsRichTextBox.SelectionFont = oldFont;
 				resultsRichTextBox.AppendText(payback.GetYearlyEnergyCostsData(windowSeparatorString, strLineBreak));
-				// The total is appended straight after the data with no extra break, so it stays
-				// inside the costs section.
-				sb.Append(payback.GetYearlyEnergyCostsTotal(fileSeparatorString, strLineBreak));
+				// The total follows the data directly, so it stays inside the costs section.
+				sb.Append(payback.GetYearlyEnergyCostsTotal(fileSeparatorString, strLineBreak)).Append(strLineBreak);
 				resultsRichTextBox.SelectionFont = newFont;
 				resultsRichTextBox.AppendText(payback.GetYearlyEnergyCostsTotal(windowSeparatorString, strLineBreak));
 				resultsRichTextBox.AppendText(strLineBreak);

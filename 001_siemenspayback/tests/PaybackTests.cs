@@ -209,12 +209,18 @@ namespace siemens.payback.tests
 			Assert.Equal(new Point(5, 45), curve[0]);
 			Assert.Equal(new Point(100, 100), curve[19]);
 			Assert.Equal(new Point(50, 12), graph.FlowEnergyData.VariableSpeedCurve[9]);
+			// A graph placed away from its parent's corner draws inside itself as well.
+			EnergyGraph placed = new EnergyGraph();
+			placed.Bounds = new Rectangle(300, 80, graph.Width, graph.Height);
+			payback.CopyEnergyGraphParameters(placed);
+			foreach (EnergyGraph drawn in new[] { graph, placed })
 			using (Bitmap bitmap = new Bitmap(graph.Width, graph.Height))
 			{
-				graph.DrawToBitmap(bitmap, new Rectangle(0, 0, graph.Width, graph.Height));
+				drawn.DrawToBitmap(bitmap, new Rectangle(0, 0, graph.Width, graph.Height));
 				Assert.True(CountPixels(bitmap, c => c.R > 200 && c.G < 50 && c.B < 50) > 50);
 				Assert.True(CountPixels(bitmap, c => c.B > 200 && c.R < 50 && c.G < 50) > 50);
 			}
+			placed.Dispose();
 		}
 
 		[Fact]
@@ -270,6 +276,8 @@ namespace siemens.payback.tests
 				Assert.Contains("Total investment cost;3000 CHF", csv);
 				Assert.Contains("70 % flow;5 hours", csv);
 				Assert.Contains("Payback period;" + Text("investLabelPaybackPeriodResult"), csv);
+				Assert.Contains("\r\nDaily operating profile\r\nHours off;", csv);
+				Assert.Contains("Energy savings;" + Text("costLabelEnergySavingsResult") + " CHF\r\n\r\nYearly savings\r\n", csv);
 				Assert.Contains("Energy savings: " + Text("costLabelEnergySavingsResult") + " CHF", Get<RichTextBox>(table, "resultsRichTextBox").Text);
 			}
 		}
@@ -300,6 +308,12 @@ namespace siemens.payback.tests
 			languages[0].PerformClick();
 			Assert.Equal("Fan", Control<RadioButton>("typeRadioButtonFan").Text);
 			Assert.EndsWith("EasySave.chm", PaybackEnv.HelpFile);
+
+			// On a Chinese system the default is the configured "zh-cn".
+			System.Globalization.CultureInfo system = Application.CurrentCulture;
+			Application.CurrentCulture = new System.Globalization.CultureInfo("zh-CN");
+			Assert.Equal("zh-cn", PaybackEnv.GetDefaultCulture());
+			Application.CurrentCulture = system;
 		}
 
 		[Fact]

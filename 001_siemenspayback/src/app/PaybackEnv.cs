@@ -40,10 +40,10 @@ namespace siemens.payback.app
 		/// <returns></returns>
 		public static string GetDefaultCulture()
 		{
-			// "cn" is mapped to "zh-cn" so it can match the entry in the culture list. Any
-			// language not in the list falls back to "en".
+			// Chinese ("zh") is mapped to "zh-cn" so it can match the entry in the culture list.
+			// Any language not in the list falls back to "en".
 			string chosenCulture = Application.CurrentCulture.TwoLetterISOLanguageName;
-			if ("cn" == chosenCulture)
+			if ("zh" == chosenCulture)
 			{
 				chosenCulture = "zh-cn";
 			}
@@ -351,6 +351,7 @@ namespace siemens.payback.app
 				if (null == key) {return null;}
 
 				object val = key.GetValue("registryData");
+				key.Close();
 
 				// don't know why that but we run into this problem beginning of January 2005 without changing anything
 				if (val is RegistryData)

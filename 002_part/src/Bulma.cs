@@ -43,7 +43,7 @@ public class Bulma : LongZhuPlant
 
     public override void fireEvent()
     {
-        if (plants.Count < 0) return;
+        if (plants.Count <= 0) return;
         // Heals itself by the same amount first, capped at its own maximum.
         bloodVolume += (int)hitPower;
         if (bloodVolume > bloodVolumeMax)

@@ -10,10 +10,13 @@ public class JiiaoZi : LongZhuPlant
     public override void fireEvent()
     {
         // A destroyed zombie compares equal to null under Unity, so a target that died first is
-        // not hit.
-        if (zombieNum > 0 && zombies.First.Value != null)
+        // not hit; the unit still removes itself.
+        if (zombieNum > 0)
         {
-            zombies.First.Value.beAttacked(hitPower);
+            if (zombies.First.Value != null)
+            {
+                zombies.First.Value.beAttacked(hitPower);
+            }
             myGrid?.plantDie("");
             Destroy(gameObject);
         }

@@ -69,6 +69,7 @@ public class Piccolo : LongZhuZombies
                 return;
             // Picks rows 0 to 4, so _initPosY needs at least five entries.
             pos_row = UnityEngine.Random.Range(0, 5);
+            layer = "Zombie-" + pos_row;
             transform.position = new Vector2(4.3f, _initPosY[pos_row]);
         };
 

@@ -73,6 +73,17 @@ public class BattleTests : Scene
         Assert.Equal(100, other.bloodVolume);
         Assert.False(jiaozi);
         Assert.False(jiaozi.myGrid.hasPlant);
+
+        // With a slow strike, its target is killed and gone first: the unit still vanishes.
+        var late = Plant<JiiaoZi>(0, 1);
+        late.group = Obj("group", late);
+        late.animator.speed = 0.2f;
+        Engine.Frame(0.05f);
+        other.beAttacked(100);
+        Engine.Run(3, 0.05f);
+        Assert.False(other);
+        Assert.False(late);
+        Assert.False(late.myGrid.hasPlant);
     }
 
     [Theory]

@@ -10,7 +10,7 @@ public class BattleTests : Scene
     }
 
     [Fact]
-    public void G6_HealerHealsItselfAndLivingDefendersInRangeUpToTheirMaximum()
+    public void HealerHealsItselfAndLivingDefendersInRangeUpToTheirMaximum()
     {
         var bulma = Plant<Bulma>(0, 0, 100);
         var hurt = Plant<Plant>(2, 0, 100);
@@ -39,7 +39,7 @@ public class BattleTests : Scene
     }
 
     [Fact]
-    public void G6_HealerAloneNeverHeals()
+    public void HealerAloneNeverHeals()
     {
         var bulma = Plant<Bulma>(0, 0, 100);
         Engine.Frame(0.05f);
@@ -50,7 +50,7 @@ public class BattleTests : Scene
     }
 
     [Fact]
-    public void G7_OneShotStrikesFirstAttackerOfItsRowThenVanishes()
+    public void OneShotStrikesFirstAttackerOfItsRowThenVanishes()
     {
         var jiaozi = Plant<JiiaoZi>(0, 0);
         jiaozi.group = Obj("group", jiaozi);
@@ -91,7 +91,7 @@ public class BattleTests : Scene
     [InlineData(typeof(Shinhan))]
     [InlineData(typeof(XiaoWuKong))]
     [InlineData(typeof(Yamcha))]
-    public void G8_TimedDefendersStrikeAtFirstContactThenOnTheirTimer(System.Type type)
+    public void TimedDefendersStrikeAtFirstContactThenOnTheirTimer(System.Type type)
     {
         var plant = (LongZhuPlant)typeof(Scene).GetMethod("Plant", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).MakeGenericMethod(type).Invoke(null, new object[] { 0f, 0, 100, 10f });
         var aside = Spawn<Drum>(5, 1);
@@ -111,7 +111,7 @@ public class BattleTests : Scene
     }
 
     [Fact]
-    public void G8_YamchaSoundsOnTheHitOthersAtTheStart()
+    public void YamchaSoundsOnTheHitOthersAtTheStart()
     {
         var yamcha = Plant<Yamcha>(0, 0);
         var krillin = Plant<Krillin>(0, 1);
@@ -127,7 +127,7 @@ public class BattleTests : Scene
     }
 
     [Fact]
-    public void G8_ShinhanDropsDestroyedTargetsKrillinKeepsSwinging()
+    public void ShinhanDropsDestroyedTargetsKrillinKeepsSwinging()
     {
         var shinhan = Plant<Shinhan>(0, 0);
         var krillin = Plant<Krillin>(0, 1);
@@ -143,7 +143,7 @@ public class BattleTests : Scene
     }
 
     [Fact]
-    public void G8_DeadTargetLeavesTheCount()
+    public void DeadTargetLeavesTheCount()
     {
         var krillin = Plant<Krillin>(0, 0);
         krillin.hitPower = 100;
@@ -154,7 +154,7 @@ public class BattleTests : Scene
     }
 
     [Fact]
-    public void G8_AttackerReachingTheBodyIsCountedOnce()
+    public void AttackerReachingTheBodyIsCountedOnce()
     {
         var wukong = Plant<XiaoWuKong>(0, 0);
         var drum = Spawn<Drum>(3, 0);
@@ -165,7 +165,7 @@ public class BattleTests : Scene
     }
 
     [Fact]
-    public void G9_CommonBaseScalesSpeedLayersRowsFlashesAndCountsDeath()
+    public void CommonBaseScalesSpeedLayersRowsFlashesAndCountsDeath()
     {
         var z = Spawn<Drum>(8, 3);
         var y = Spawn<Drum>(8, 3);
@@ -199,7 +199,7 @@ public class BattleTests : Scene
     }
 
     [Fact]
-    public void G9_RelayPassesRangeContactsOn()
+    public void RelayPassesRangeContactsOn()
     {
         var z = Prefab<Drum>();
         var reach = Obj("reach", z);
@@ -219,7 +219,7 @@ public class BattleTests : Scene
     }
 
     [Fact]
-    public void G10_CymbalStrikesOnceThenRemovesItself()
+    public void CymbalStrikesOnceThenRemovesItself()
     {
         var plant = Plant<Plant>(0, 0, 100);
         var beside = Plant<Plant>(0, 1, 100);
@@ -240,7 +240,7 @@ public class BattleTests : Scene
     }
 
     [Fact]
-    public void G10_CymbalPassingTheLineEndsTheGame()
+    public void CymbalPassingTheLineEndsTheGame()
     {
         Spawn<Cymbal>(0, 0).speed = 10;
         Engine.Run(1, 0.05f);
@@ -248,7 +248,7 @@ public class BattleTests : Scene
     }
 
     [Fact]
-    public void G11_DrumBitesOnATimerUntilTheDefenderDiesThenWalksOn()
+    public void DrumBitesOnATimerUntilTheDefenderDiesThenWalksOn()
     {
         var plant = Plant<Plant>(0, 0, 30);
         var drum = Spawn<Drum>(2, 0);
@@ -270,7 +270,7 @@ public class BattleTests : Scene
     }
 
     [Fact]
-    public void G12_TambourineHoldsUpToItsCountAndHitsThemAll()
+    public void TambourineHoldsUpToItsCountAndHitsThemAll()
     {
         var plants = new[] { Plant<Plant>(0, 0, 25), Plant<Plant>(1, 0, 100), Plant<Plant>(2, 0, 100) };
         var tambourine = Spawn<Tambourine>(1, 0, 5);
@@ -288,7 +288,7 @@ public class BattleTests : Scene
     }
 
     [Fact]
-    public void G13_BossAttacksHopsRowsSpawnsAndItsDeathWins()
+    public void BossAttacksHopsRowsSpawnsAndItsDeathWins()
     {
         // Its Die clip must not destroy it (ZombiesEvent.Die): the win comes five seconds after.
         var boss = Prefab<Piccolo>(1, "DieEnd");

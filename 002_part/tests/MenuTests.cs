@@ -49,7 +49,7 @@ public class MenuTests : Scene
     }
 
     [Fact]
-    public void G1_TitleOnFirstEntryThenSelection()
+    public void TitleOnFirstEntryThenSelection()
     {
         Menu();
         Engine.Frame(0.1f);
@@ -65,7 +65,7 @@ public class MenuTests : Scene
     }
 
     [Fact]
-    public void G2_IntroThenHighlightedClickOpensSelection()
+    public void IntroThenHighlightedClickOpensSelection()
     {
         Menu();
         var trigger = star.text.gameObject.AddComponent<EventTrigger>();
@@ -99,7 +99,7 @@ public class MenuTests : Scene
     }
 
     [Fact]
-    public void G3_NewPlayerIsAskedForAName()
+    public void NewPlayerIsAskedForAName()
     {
         MenuScene.isFirstEnter = false;
         Menu();
@@ -131,7 +131,7 @@ public class MenuTests : Scene
     }
 
     [Fact]
-    public void G3_SavedPlayersAndCurrentOneSurviveARestart()
+    public void SavedPlayersAndCurrentOneSurviveARestart()
     {
         SavePlayers(1, "Goku", "Vegeta");
         PlayerDatas.Instanse = null;
@@ -156,7 +156,7 @@ public class MenuTests : Scene
     }
 
     [Fact]
-    public void G3_ButtonsOpenTheirWindows()
+    public void ButtonsOpenTheirWindows()
     {
         SavePlayers(0, "Goku");
         Selection();
@@ -184,7 +184,7 @@ public class MenuTests : Scene
     }
 
     [Fact]
-    public void G4_LevelListItemsHoverReturnAndLoad()
+    public void LevelListItemsHoverReturnAndLoad()
     {
         MenuScene.isFirstEnter = false;
         Menu();
@@ -226,7 +226,7 @@ public class MenuTests : Scene
     private string[] Slots() => System.Array.ConvertAll(saves.group.GetComponentsInChildren<Text>(), t => t.text);
 
     [Fact]
-    public void G5_SlotsShowCurrentFirstAndSelectionIsSaved()
+    public void SlotsShowCurrentFirstAndSelectionIsSaved()
     {
         OpenSlots(1, "A", "B", "C");
         Assert.Equal(new[] { "B", "A", "C" }, Slots());
@@ -255,7 +255,7 @@ public class MenuTests : Scene
     }
 
     [Fact]
-    public void G5_RenameAndDelete()
+    public void RenameAndDelete()
     {
         OpenSlots(2, "A", "B", "C");
 
@@ -291,7 +291,7 @@ public class MenuTests : Scene
     }
 
     [Fact]
-    public void G5_SixPlayersHideTheCreateButtonUntilOneIsDeleted()
+    public void SixPlayersHideTheCreateButtonUntilOneIsDeleted()
     {
         OpenSlots(0, "1", "2", "3", "4", "5", "6");
         Assert.False(saves.creatBtn.gameObject.activeSelf);

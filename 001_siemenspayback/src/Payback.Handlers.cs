@@ -525,7 +525,6 @@ namespace siemens.payback {
         }   
            
         private void usageComboBoxPowerKind_SelectedIndexChanged(object sender, System.EventArgs e) {
-            ComboBox comboBox = (ComboBox)sender;
             if (IsKW) {
                 _motorPowerValuesInUse = _motorPowerKWValues;
             } else {
@@ -686,7 +685,6 @@ namespace siemens.payback {
         }
         
         public void CopyEnergyGraphParameters(EnergyGraph otherGraph) {
-            AppSettingsReader appSettings = new AppSettingsReader();
             otherGraph.SkipFirstPoint = resultEnergyGraph.SkipFirstPoint;
             otherGraph.FlowEnergyString = resultEnergyGraph.FlowEnergyString;
         }

@@ -274,7 +274,7 @@ namespace siemens.payback
 				// checked, so a form hanging off the right or bottom edge is corrected only
 				// through the size test.
 				if (  sizeWorking.Height < base.Size.Height  ||  sizeWorking.Width < base.Size.Width  || 
-					(int)screenPayBack.WorkingArea.Top > base.Location.Y ||  (int)screenPayBack.WorkingArea.Left > base.Location.X 
+					screenPayBack.WorkingArea.Top > base.Location.Y ||  screenPayBack.WorkingArea.Left > base.Location.X 
 					) // screen smaller than working area size => readjust dialog size
 				{
 					// MinimumSize is lowered before Size because Windows Forms will not let Size

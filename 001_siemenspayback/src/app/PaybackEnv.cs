@@ -80,8 +80,6 @@ namespace siemens.payback.app
 					string info;
 					foreach (string cult in PossibleCulture)
 					{
-						info = new CultureInfo(cult).ToString();
-			
 						// apparantly there is a bug - or unexpected behaviour - should didn't retrieve values from specific cultures 
 						// that are not availabe. If it is the same (or empty, I am not sure) it will be the default
 						// no matter what default is specified above

@@ -45,7 +45,7 @@ public class Bulma : LongZhuPlant
     {
         if (plants.Count <= 0) return;
         // Heals itself by the same amount first, capped at its own maximum.
-        bloodVolume += (int)hitPower;
+        bloodVolume += hitPower;
         if (bloodVolume > bloodVolumeMax)
             bloodVolume = bloodVolumeMax;
         var curPlant = plants.First;
@@ -63,7 +63,7 @@ public class Bulma : LongZhuPlant
             // Example: health 80, max 100, hitPower 30 gives 100 instead of 110.
             if (curPlant.Value.bloodVolume + hitPower < curPlant.Value.bloodVolumeMax)
             {
-                curPlant.Value.bloodVolume += (int)hitPower;
+                curPlant.Value.bloodVolume += hitPower;
             }
             else
             {

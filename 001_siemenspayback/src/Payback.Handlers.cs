@@ -327,7 +327,7 @@ namespace siemens.payback {
             // Turns hours into a slider position in percent of the scale.
             decimal d = (new decimal(100) * newBusinessValue) / scale;
             flowTrackBar[trackBarPosition].Value = (int)d;
-            flowLabel[trackBarPosition].Text = Util.FixPrecisionString(newBusinessValue, 1);
+            flowLabel[trackBarPosition].Text = Util.FixPrecisionString(newBusinessValue, flowLabelPrecisionConst);
         }
         
         /// <summary>
@@ -405,7 +405,7 @@ namespace siemens.payback {
                 
                     // The scale maximum never drops below 8 hours. It grows to fit the largest
                     // row.
-                    decimal newMax = new decimal(8);
+                    decimal newMax = flowInitialScaleConst;
                     decimal[] newValues = new decimal[flowTrackBar.Length];
     
                     for(int i = 0; i < newValues.Length; i++) {
@@ -433,7 +433,7 @@ namespace siemens.payback {
                             flowTrackBar[i].Value = (int)(newValues[i] * new decimal(100) / newMax);
                             flowSimpleTrackValueChange(i, newMax, newValues[i]);
                         } else if (i == index) {
-                            flowLabel[i].Text = Util.FixPrecisionString(newValues[i], 1);
+                            flowLabel[i].Text = Util.FixPrecisionString(newValues[i], flowLabelPrecisionConst);
                         }
                     }
                 } finally {
@@ -565,10 +565,9 @@ namespace siemens.payback {
         
         private void usageNumericUpDownMotorPower_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e) {
             if (!usageCheckBoxUseStandardVaues.Checked) return;
-            // 38 and 40 are the Up and Down arrow key codes.
-            if (38 == e.KeyValue) {
+            if (Keys.Up == e.KeyCode) {
                 MotorPowerJumpUp();
-            } else if (40 == e.KeyValue) {
+            } else if (Keys.Down == e.KeyCode) {
                 MotorPowerJumpDown();
             }
         }
@@ -581,8 +580,8 @@ namespace siemens.payback {
         private decimal FlowScaleMax {
             get { return Util.DecimalParse(flowLabelScaleMax.Text); }
             set { 
-                flowLabelScaleMax.Text = Util.FixPrecisionString(value, 1);
-                flowLabelScaleMiddle.Text = Util.FixPrecisionString(value / 2, 1);
+                flowLabelScaleMax.Text = Util.FixPrecisionString(value, flowLabelPrecisionConst);
+                flowLabelScaleMiddle.Text = Util.FixPrecisionString(value / 2, flowLabelPrecisionConst);
             }
         }
         

@@ -438,7 +438,7 @@ namespace siemens.payback
 				decimal valueDefault 					= Util.DecimalParse(slicedFlowHours[flowIndex]);
 				// Each default is applied before the ValueChanged handler is attached, so loading
 				// the 11 defaults does not trigger the change handler for every bar.
-				flowSimpleTrackValueChange(flowIndex, 8, valueDefault);
+				flowSimpleTrackValueChange(flowIndex, flowInitialScaleConst, valueDefault);
 				trackBar.ValueChanged += new System.EventHandler(flowTrackBar_ValueChanged);
 				flowIndex = flowIndex+1;
 			}

@@ -129,13 +129,13 @@ namespace siemens.payback {
         /// </summary>
         private void MotorPowerJumpDown() {
             decimal value = usageNumericUpDownMotorPower.Value;               
-            decimal lastHpJumpValue = _motorPowerValuesInUse[0];
-            foreach(decimal hpJumpValue in _motorPowerValuesInUse) {
-                if (lastHpJumpValue >= value || (hpJumpValue >= value && lastHpJumpValue < value)) {
-                    usageNumericUpDownMotorPower.Value = lastHpJumpValue;
+            decimal lastJumpValue = _motorPowerValuesInUse[0];
+            foreach(decimal jumpValue in _motorPowerValuesInUse) {
+                if (lastJumpValue >= value || (jumpValue >= value && lastJumpValue < value)) {
+                    usageNumericUpDownMotorPower.Value = lastJumpValue;
                     return;
                 }
-                lastHpJumpValue = hpJumpValue;
+                lastJumpValue = jumpValue;
             }
             // The index is taken from the HP table length while the KW or HP table may be in use.
             // This assumes both tables have the same length.
@@ -149,9 +149,9 @@ namespace siemens.payback {
         /// </summary>
         private void MotorPowerJumpUp() {
             decimal value = usageNumericUpDownMotorPower.Value;               
-            foreach(decimal hpJumpValue in _motorPowerValuesInUse) {
-                if (hpJumpValue > value) {
-                    usageNumericUpDownMotorPower.Value = hpJumpValue;
+            foreach(decimal jumpValue in _motorPowerValuesInUse) {
+                if (jumpValue > value) {
+                    usageNumericUpDownMotorPower.Value = jumpValue;
                     return;
                 }
             }

@@ -82,10 +82,10 @@ namespace siemens.payback
 			Font newFont = new Font(resultsRichTextBox.SelectionFont.FontFamily, resultsRichTextBox.SelectionFont.Size, FontStyle.Bold);
 			{
 
-				string strOperatingConditions = app.PaybackEnv.ApplEnv.GetTranslation("results.OperatingConditions");
-				sb.Append(strOperatingConditions).Append(strDoubleLineBreak);
+				string strSectionHeader = app.PaybackEnv.ApplEnv.GetTranslation("results.OperatingConditions");
+				sb.Append(strSectionHeader).Append(strDoubleLineBreak);
 				resultsRichTextBox.SelectionFont = newFont;
-				resultsRichTextBox.AppendText(strOperatingConditions);
+				resultsRichTextBox.AppendText(strSectionHeader);
 				resultsRichTextBox.AppendText(strLineBreak);
 				// Each section ends with an empty line, as in the window.
 				sb.Append(payback.GetOperatingConditionsString(fileSeparatorString, strLineBreak, ""))
@@ -95,10 +95,10 @@ namespace siemens.payback
 				resultsRichTextBox.AppendText(strLineBreak);
 
 
-				strOperatingConditions = app.PaybackEnv.ApplEnv.GetTranslation("results.DailyOperatingProfile");
-				sb.Append(strOperatingConditions).Append(strLineBreak);
+				strSectionHeader = app.PaybackEnv.ApplEnv.GetTranslation("results.DailyOperatingProfile");
+				sb.Append(strSectionHeader).Append(strLineBreak);
 				resultsRichTextBox.SelectionFont = newFont;
-				resultsRichTextBox.AppendText(strOperatingConditions);
+				resultsRichTextBox.AppendText(strSectionHeader);
 				resultsRichTextBox.AppendText(strLineBreak);
 				string strDailyHoursOff = app.PaybackEnv.ApplEnv.GetTranslation("results.DailyHoursOff");
 				string strFlowPercentLabel = app.PaybackEnv.ApplEnv.GetTranslation("results.FlowPercentLabel");
@@ -110,10 +110,10 @@ namespace siemens.payback
 				resultsRichTextBox.AppendText(strLineBreak);
 
 
-				strOperatingConditions = app.PaybackEnv.ApplEnv.GetTranslation("cost.groupBoxHeader");
-				sb.Append(strOperatingConditions).Append(strLineBreak);
+				strSectionHeader = app.PaybackEnv.ApplEnv.GetTranslation("cost.groupBoxHeader");
+				sb.Append(strSectionHeader).Append(strLineBreak);
 				resultsRichTextBox.SelectionFont = newFont;
-				resultsRichTextBox.AppendText(strOperatingConditions);
+				resultsRichTextBox.AppendText(strSectionHeader);
 				resultsRichTextBox.AppendText(strLineBreak);
 				sb.Append(payback.GetYearlyEnergyCostsData(fileSeparatorString, strLineBreak));
 				resultsRichTextBox.SelectionFont = oldFont;
@@ -125,10 +125,10 @@ namespace siemens.payback
 				resultsRichTextBox.AppendText(strLineBreak);
 
 
-				strOperatingConditions = app.PaybackEnv.ApplEnv.GetTranslation("saving.groupBoxHeader");
-				sb.Append(strOperatingConditions).Append(strLineBreak);
+				strSectionHeader = app.PaybackEnv.ApplEnv.GetTranslation("saving.groupBoxHeader");
+				sb.Append(strSectionHeader).Append(strLineBreak);
 				resultsRichTextBox.SelectionFont = newFont;
-				resultsRichTextBox.AppendText(strOperatingConditions);
+				resultsRichTextBox.AppendText(strSectionHeader);
 				resultsRichTextBox.AppendText(strLineBreak);
 				sb.Append(payback.GetSavingsAnalysisData(fileSeparatorString, strLineBreak));
 				resultsRichTextBox.SelectionFont = oldFont;

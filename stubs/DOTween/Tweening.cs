@@ -110,9 +110,3 @@ namespace DG.Tweening
         }
     }
 }
-
-namespace DG.Tweening.Plugins.Core.PathCore
-{
-    /// <summary>Only imported by SaveWindow; nothing in it is called.</summary>
-    public class Path { }
-}

@@ -166,12 +166,6 @@ namespace siemens.payback {
             menuResultsTable.Text =
                 PaybackEnv.ApplEnv.GetTranslation("menu.resultsTable");
 
-            // menuReport.Text is assigned again here with the same key as above, so these
-            // assignments leave its text as it already was.
-            menuReport.Text =
-                PaybackEnv.ApplEnv.GetTranslation("menu.report");
-            menuReport.Text =
-                PaybackEnv.ApplEnv.GetTranslation("menu.report");
             menuTools.Text =
                 PaybackEnv.ApplEnv.GetTranslation("menu.tools");
             menuLanguage.Text =

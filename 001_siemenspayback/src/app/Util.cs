@@ -43,7 +43,7 @@ namespace siemens.payback.app
 					} 
 					else
 					{
-						result += ((decimal) (ch - '0') / dividor);
+						result += (ch - '0') / dividor;
 						dividor *= 10;
 					}
 				} 
